@@ -1,0 +1,381 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Enemy duel controller. Attacks in bursts of MaxNumberofHits swings, then either opens a
+/// one-second block window or, if enough of those swings were blocked, stuns itself for
+/// MaxStunnedTime seconds.
+/// </summary>
+public class BilluAI : MonoBehaviour {
+
+    AIAnimControl objAIAnimControl;
+    AIHealth objAIHealth;
+
+    UserControl objUser;
+    UserHealth objUserHealth;
+    UserAnimControl objUserAnimControl;
+    CameraShake objCamera;
+    public static Color colorSwordTrail;
+
+    /// <summary>
+    /// Static, so every BilluAI shares this value, and the one set in Start is the one in effect.
+    /// </summary>
+    public static int MaxNumberofHits = 0;
+
+    public bool enemyBlock;
+    public bool enemyHit;
+    public bool enemyAttack;
+
+    public bool canBlock;
+    public bool canAttack;
+    public bool isStunned;
+
+    public bool isAttacking;
+    public bool isBlocking;
+    public bool isBlockHit;
+    public bool isPowerHit;
+
+    public int MaxAttackDelay;
+    public int MaxStunnedTime;
+
+    public int attackType;
+
+    /// <summary>
+    /// Both counters are static, so all BilluAI instances in a scene read and reset the same
+    /// values.
+    /// </summary>
+    public static int counter;
+    public static int blockCounter;
+
+    public static bool drawWinScreen;
+
+    public static bool gameWin;
+
+    void Start()
+    {
+        objAIAnimControl = gameObject.GetComponent<AIAnimControl>();
+        objAIHealth = gameObject.GetComponent<AIHealth>();
+
+        objUser = GameObject.FindGameObjectWithTag("Player").GetComponent<UserControl>();
+        objUserHealth = GameObject.FindGameObjectWithTag("Player").GetComponent<UserHealth>();
+        objUserAnimControl = GameObject.FindGameObjectWithTag("Player").GetComponent<UserAnimControl>();
+        objCamera = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<CameraShake>();
+
+        drawWinScreen = false;
+
+        // Three swings per burst. The same number of blocked swings is needed to trigger a stun.
+        MaxNumberofHits = 3;
+
+        counter = 0;
+        blockCounter = 0;
+    }
+
+    /// <summary>
+    /// canAttack goes false before the first yield, so Update does not start a second swing on the
+    /// next frame. counter only advances after the one-second wait.
+    /// </summary>
+    IEnumerator AttackTimer()
+    {
+        if (isStunned == false && UserControl.isPowerAttack == false)
+        {
+            canAttack = false;
+            yield return new WaitForSeconds(1.0f);
+            canAttack = true;
+            counter++;
+        }
+    }
+
+    /// <summary>
+    /// Clearing canAttack keeps Update in the stunned branches until the wait ends. Resetting both
+    /// counters afterwards starts a fresh burst.
+    /// </summary>
+    IEnumerator StunnedTimer()
+    {
+        isBlocking = false;
+        isBlockHit = false;
+        canAttack = false;
+        isStunned = true;
+        yield return new WaitForSeconds(MaxStunnedTime);
+        canAttack = true;
+        // Update clears this again on the next frame unless canBlock is true.
+        isBlocking = true;
+        isStunned = false;
+        counter = 0;
+        blockCounter = 0;
+    }
+
+    /// <summary>
+    /// After a burst that was not blocked often enough: reset the counters, allow blocking for one
+    /// second, then wait MaxAttackDelay more seconds before attacking again.
+    /// </summary>
+    IEnumerator DelayBetweenAttacks()
+    {
+        if (isStunned == false && UserControl.isPowerAttack == false)
+        {
+            counter = 0;
+            blockCounter = 0;
+            canAttack = false;
+            canBlock = true;
+            yield return new WaitForSeconds(1.0f);
+            canBlock = false;
+            yield return new WaitForSeconds(MaxAttackDelay);
+            canAttack = true;
+        }
+    }
+
+    IEnumerator IsBlockHitAnim()
+    {
+        // Waits one sixteenth of the player's current layer-0 state length. For example, a 1.6 s
+        // state clears the flag after 0.1 s.
+        yield return new WaitForSeconds(objUserAnimControl.userAnimator.GetCurrentAnimatorStateInfo(0).length / 16);
+        objUser.isBlockHit = false;
+    }
+
+    IEnumerator BlockTimer() //Removes Blocking State after a certain time
+    {
+        yield return new WaitForSeconds(1);
+        isBlocking = false;
+    }
+
+    IEnumerator AIDead() {
+        objAIAnimControl.Die();
+        yield return new WaitForSeconds(1.0f);
+        objUserAnimControl.VictoryAnim();
+        drawWinScreen = true;
+    }
+
+    void Update()
+    {
+        // Nothing runs until the fight has started.
+        if (StartTimer.fightStart == true)
+        {
+            if (objAIHealth.isDead == false && objUserHealth.curHealth > 0)
+            {
+                if (isPowerHit == true)
+                {
+                    objAIAnimControl.Double_HitAnim();
+                }
+                else if (objUser.isAttactacking == true && canAttack == false)
+                {
+                    if (isStunned == false)
+                    {
+                        if (objUser.AttackType == 0)
+                        {
+                            if (canBlock == true)
+                            {
+                                Block();
+                            }
+                        }
+                        else {
+                            Idle();
+                        }
+                    }
+                }
+                else if (canAttack == true && UserControl.isPowerAttack == true)
+                {
+                    Idle();
+                }
+                else if (canAttack == true && counter < MaxNumberofHits && isStunned == false)
+                {
+                    //Attack
+                    Attack();
+                }
+                else if (canAttack == true && counter >= MaxNumberofHits)
+                {
+                    //Stunned
+                    Stunned();
+                }
+                else if (isStunned == true)
+                {
+                    objAIAnimControl.StunnedAnim();
+                }
+                else
+                {
+                    Idle();
+                }
+                // Runs every frame while both fighters are alive.
+                gameWin = false;
+            }
+            else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0) {
+                gameWin = true;
+                StartCoroutine(AIDead());
+                objAIAnimControl.Die();
+            }
+            // Blocking can only last while the DelayBetweenAttacks window keeps canBlock true.
+            if (canBlock == false)
+            {
+                isBlocking = false;
+            }
+        }
+    }
+
+    void Attack()
+    {
+        AttackSelection();
+        StartCoroutine(AttackTimer());
+    }
+
+    void AttackSelection()
+    {
+        // The int overload returns 0 to 3, never 4. Values 0 and 1 give Attack_01 (50%), 2 gives
+        // Attack_02 (25%), and 3 gives the power branch (25%).
+        float listPosition = Random.Range(0, 4);
+
+        if (0 <= listPosition && listPosition <= 1)
+        {
+            colorSwordTrail = Color.white;
+            attackType = 1;
+            objAIAnimControl.Attack_01Anim();
+        }
+        else if (1 < listPosition && listPosition <= 2)
+        {
+            colorSwordTrail = Color.white;
+            attackType = 2;
+            objAIAnimControl.Attack_02Anim();
+        }
+        else if (2 < listPosition && listPosition <= 3)
+        {
+            if (AIMana.mana >= 100)
+            {
+                colorSwordTrail = Color.white;
+                attackType = 3;
+                objAIAnimControl.Power_AttackAnim();
+            }
+            else
+            {
+                // Without 100 mana the choice is rolled again. Each reroll ends with probability
+                // 3/4 while mana stays below 100.
+                AttackSelection();
+            }
+        }
+    }
+
+    void Stunned()
+    {
+        if (isStunned == true)
+        {
+            objAIAnimControl.StunnedAnim();
+        }
+        else if (blockCounter >= MaxNumberofHits && isStunned == false)
+        {
+            StartCoroutine(StunnedTimer());
+        }
+        else
+        {
+            StartCoroutine(DelayBetweenAttacks());
+        }
+    }
+
+    void Idle()
+    {
+        objAIAnimControl.IdleAnim();
+    }
+
+
+    void Attack_01()
+    {
+        if (objUser.isBlocking == false)
+        {
+            if (UserControl.isPowerAttack == false)
+            {
+                objUser.isHit = true;
+                objCamera.Shake2();
+                objUserAnimControl.Hit_2Anim();
+                objUserHealth.AdjustCurrentHealth(-10);
+                // The check runs before the add, so mana can pass 100. For example, 100 + 10 =
+                // 110.
+                if (AIMana.mana <= 100)
+                {
+                    AIMana.mana += 10;
+                }
+            }
+        }
+        else
+        {
+            objCamera.Shake1();
+            objUser.isBlockHit = true;
+            objUserAnimControl.Block_HitAnim();
+            // Counted toward the stun threshold checked in Stunned.
+            blockCounter++; //For AIState for blocking
+            StartCoroutine(IsBlockHitAnim());
+            if (UserMana.mana <= 100)
+            {
+                UserMana.mana += 5;
+            }
+        }
+    }
+
+    void Attack_02()
+    {
+        if (objUser.isBlocking == false)
+        {
+            if (UserControl.isPowerAttack == false)
+            {
+                objUser.isHit = true;
+                objCamera.Shake2();
+                objUserAnimControl.Hit_2Anim();
+                // Resets the player's animator speed on every landed light hit.
+                objUserAnimControl.userAnimator.speed = 1;
+                objUserHealth.AdjustCurrentHealth(-5);
+                if (AIMana.mana <= 100)
+                {
+                    AIMana.mana += 5;
+                }
+            }
+        }
+        else {
+            objCamera.Shake1();
+            objUser.isBlockHit = true;
+            objUserAnimControl.Block_HitAnim();
+            blockCounter++; //For AIState for blocking
+            StartCoroutine(IsBlockHitAnim());
+            if (UserMana.mana <= 100)
+            {
+                UserMana.mana += 5;
+            }
+        }
+    }
+
+    void Power_Attack()
+    {
+        if (objUser.isBlocking == false)
+        {
+            if (UserControl.isPowerAttack == false)
+            {
+                objUser.isHit = true;
+                objCamera.Shake2();
+                objUserAnimControl.Double_HitAnim();
+                objUserHealth.AdjustCurrentHealth(-50);
+            }
+        }
+        else {
+            objCamera.Shake3();
+            objUser.isBlockHit = true;
+            objUserAnimControl.Block_HitAnim();
+            blockCounter++; //For AIState for blocking
+            StartCoroutine(IsBlockHitAnim());
+            if (UserMana.mana <= 100)
+            {
+                UserMana.mana += 20;
+            }
+        }
+        // Mana is spent whether the power attack lands or is blocked.
+        AIMana.mana = 0;
+    }
+
+    void Block()
+    {
+        colorSwordTrail = Color.black;
+        // A pending isBlockHit skips one hold frame and is cleared. The hold resumes on the next
+        // frame.
+        if (isBlockHit == false)
+        {
+            isBlocking = true;
+            objAIAnimControl.Block_HoldAnim();
+        }
+        else
+        {
+            isBlockHit = false;
+        }
+    }
+}
