@@ -131,6 +131,9 @@ public class Host
 		StringBuilder text = new StringBuilder("== " + Application.loadedLevelName + " ==\n");
 		foreach (string draw in Engine.DrawList)
 			text.Append("  " + draw + "\n");
+		GameObject camera = GameObject.FindGameObjectWithTag("MainCamera");
+		if (camera != null)
+			text.Append("  camera at " + camera.transform.position + "\n");
 		for (; logRead < Engine.Log.Count; logRead++)
 			text.Append("log: " + Engine.Log[logRead] + "\n");
 		if (Engine.QuitRequested)

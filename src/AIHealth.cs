@@ -88,8 +88,8 @@ public class AIHealth : MonoBehaviour
         }
         else if (gameObject.name == "Tani(Clone)")
         {
-            maxHealth = PlayerData.healthUrushiAI;
-            curHealth = PlayerData.healthUrushiAI;
+            maxHealth = PlayerData.healthTaniAI;
+            curHealth = PlayerData.healthTaniAI;
             texAIIcon = Resources.Load("UI Elements/In Game/Life/Tani/Tani") as Texture;
         }
         else if (gameObject.name == "Urushi(Clone)")

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Loads the scene matching the selected level number, 1–13; levels 10 and up use the "Level_0NN"
+/// Loads the scene matching the selected level number, 1–14; levels 10 and up use the "Level_0NN"
 /// naming.
 /// </summary>
 public class Load_Level : MonoBehaviour 
@@ -11,7 +11,7 @@ public class Load_Level : MonoBehaviour
 	void Start () 
 	{
 		texLoading = Resources.Load ("UI Elements/Loading/Loading") as UnityEngine.Texture;
-		// For any number outside 1–13 no scene is loaded and the loading image stays on screen.
+		// For any number outside 1–14 no scene is loaded and the loading image stays on screen.
 		if(LevelSelection.levelNumber == 1){
 			Application.LoadLevelAsync("Level_01");
 		}
@@ -50,6 +50,9 @@ public class Load_Level : MonoBehaviour
 		}
 		else if(LevelSelection.levelNumber == 13){
 			Application.LoadLevelAsync("Level_013");
+		}
+		else if(LevelSelection.levelNumber == 14){
+			Application.LoadLevelAsync("Level_014");
 		}
 	}
 		

@@ -113,7 +113,7 @@ public class Pause : MonoBehaviour {
 			{
 
 				//Check if player has won, so we can disable our PAUSE icon
-				if(JagerAI.gameWin == false || RainaAI.gameWin == false || DazbogAI.gameWin == false || AviciAI.gameWin == false|| GuepadroAI.gameWin == false || KhandaAI.gameWin == false || VulkanAI.gameWin == false || BilluAI.gameWin == false || FlinnAI.gameWin == false || SabhyaAI.gameWin == false || TaniAI.gameWin == false || UrushiAI.gameWin == false || EricaAI.gameWin == false || KatyaAI.gameWin == false)
+				if(JagerAI.gameWin == false && RainaAI.gameWin == false && DazbogAI.gameWin == false && AviciAI.gameWin == false&& GuepadroAI.gameWin == false && KhandaAI.gameWin == false && VulkanAI.gameWin == false && BilluAI.gameWin == false && FlinnAI.gameWin == false && SabhyaAI.gameWin == false && TaniAI.gameWin == false && UrushiAI.gameWin == false && EricaAI.gameWin == false && KatyaAI.gameWin == false)
 				{
 					if(UserControl.drawDeadScreen == false)
 					{

@@ -253,9 +253,12 @@ public class PlayerData : MonoBehaviour {
 	/// <summary>
 	/// Loads every saved key into the static fields. Because the defaults are the fields' current
 	/// values, a missing key changes nothing. If a second PlayerData wakes later, for example in
-	/// another scene, stored values replace any in-memory changes made since the last save.
+	/// another scene, stored values replace any in-memory changes made since the last save, unless
+	/// a save is still pending: then nothing is read, and the next Update writes those changes.
 	/// </summary>
 	void Awake () {
+		if(saveData)
+			return;
 		// Key strings here must match the ones in Update exactly. A renamed key on either side
 		// makes the load fall back to the default, and the earlier saved value is ignored.
 		playerCoins = PlayerPrefs.GetFloat("playerCoins", playerCoins);

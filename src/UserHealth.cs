@@ -74,7 +74,7 @@ public class UserHealth : MonoBehaviour {
 			texPlayerIcon = Resources.Load("UI Elements/In Game/Life/Flinn/Flinn") as Texture;
 		}
 
-		if(nameClone == "Sabhya(Clone)") {
+		if(nameClone == "Sabya(Clone)") {
 			maxHealth = PlayerData.healthSabhya;
 			curHealth = PlayerData.healthSabhya;
 			texPlayerIcon = Resources.Load("UI Elements/In Game/Life/Sabhya/Sabhya") as Texture;
