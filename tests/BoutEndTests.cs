@@ -1,0 +1,100 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>The end of a bout: victory with its rewards, defeat with its countdown.</summary>
+public class BoutEndTests : GameRun
+{
+	/// <summary>
+	/// Blocks the opponent's first burst so that it is stunned, brings it near its end and lands the
+	/// last blow; returns when the reward screen shows.
+	/// </summary>
+	void WinBout(bool powerAttack)
+	{
+		Do("hold 260 850 2.5");
+		AIHealth opponent = Get<AIHealth>();
+		opponent.curHealth = powerAttack ? 50 : 10;
+		UserMana.mana = powerAttack ? 100 : 0;
+		Do(powerAttack ? PowerAttack : Attack1);
+		Until(() => PlayerWin.drawRewardScreen, 10);
+	}
+
+	[Fact]
+	public void AWonBoutPaysItsCoinsOpensTheNextLevelAndSaves()
+	{
+		EnterFight(0, 1);
+		WinBout(false);
+		Assert.Contains("label \"x 750\"", Do("wait 0.1"));
+		Do("click 400 985", "wait 4.5");
+		Assert.Contains("FB: feed post", string.Join("\n", Engine.Log));
+		Do(Continue);
+		Assert.Equal(750, PlayerData.playerCoins);
+		Assert.Equal(2, PlayerData.playerLevel);
+		Do("wait 1.2");
+		Assert.Equal("Level_Selection", Scene);
+		Assert.Equal(2, Get<LevelSelection>().levelCrossed);
+		NewRun();
+		Assert.Equal(750, PlayerData.playerCoins);
+		Assert.Equal(2, PlayerData.playerLevel);
+	}
+
+	[Theory]
+	[InlineData(true, false, 1000)]
+	[InlineData(false, true, 500)]
+	public void TheBoutsCoinsAdd250AtFullHealthAnd250AfterAPowerAttack(bool powerAttack, bool hurt, int coins)
+	{
+		EnterFight(0, 1);
+		if(hurt)
+			Get<UserHealth>().AdjustCurrentHealth(-10);
+		WinBout(powerAttack);
+		Do(Continue);
+		Assert.Equal(coins, PlayerData.playerCoins);
+	}
+
+	[Fact]
+	public void Level6PaysAWhiteGemAndAReplayNeverLowersTheOpenLevel()
+	{
+		PlayerData.playerLevel = 9;
+		EnterFight(0, 6);
+		WinBout(false);
+		Do(Continue);
+		Assert.Equal(2500, PlayerData.playerCoins);
+		Assert.Equal(1, PlayerData.playerWhiteGem);
+		Assert.Equal(0, PlayerData.playerBlueGem);
+		Assert.Equal(9, PlayerData.playerLevel);
+	}
+
+	[Fact]
+	public void DefeatSkipContinueKeepsThe50CoinsAfterTheNextScenesLoad()
+	{
+		PlayerData.playerCoins = 100;
+		PlayerData.saveData = true;
+		EnterFight(0, 1);
+		Get<UserHealth>().curHealth = 0;
+		Until(() => UserControl.drawDeadScreen, 3);
+		Assert.False(PlayerDead.drawDefeatScreen);
+		Do("click 280 980");
+		Assert.True(PlayerDead.drawDefeatScreen);
+		Assert.Equal(150, PlayerData.playerCoins);
+		Do(Continue, "wait 0.1");
+		Assert.Equal("Character_Selection", Scene);
+		Assert.Equal(150, PlayerData.playerCoins);
+		Assert.Equal(1, Time.timeScale);
+		NewRun();
+		Assert.Equal(150, PlayerData.playerCoins);
+	}
+
+	[Fact]
+	public void TheCountdownEndsOnTheDefeatScreenWhichGrantsItsCoinsOnce()
+	{
+		EnterFight(0, 1);
+		Get<UserHealth>().curHealth = 0;
+		Until(() => UserControl.drawDeadScreen, 3);
+		Do("wait 14.5");
+		Assert.False(PlayerDead.drawDefeatScreen);
+		Do("wait 1");
+		Assert.True(PlayerDead.drawDefeatScreen);
+		Assert.Equal(0, Time.timeScale);
+		Do("wait 1");
+		Assert.Equal(50, PlayerData.playerCoins);
+	}
+}
