@@ -20,7 +20,6 @@ public class FightTests : GameRun
 		Do(Attack1, "wait 1");
 		Assert.Equal(240, opponent.curHealth);
 		Assert.Equal(5, UserMana.mana);
-		Assert.Empty(Engine.Log.FindAll(line => line.Contains("Exception")));
 	}
 
 	[Fact]

@@ -92,8 +92,10 @@ public abstract class GameRun : IDisposable
 		Until(() => StartTimer.fightStart, 5);
 	}
 
+	/// <summary>A script's exception is only logged, as in Unity; none may have been.</summary>
 	public void Dispose()
 	{
 		File.Delete(profile);
+		Assert.Empty(Engine.Log.FindAll(line => line.Contains("Exception")));
 	}
 }
