@@ -8,7 +8,6 @@ using UnityEngine;
 public class FBResult
 {
 	public string Text;
-	public string Error;
 }
 
 public static class FB

@@ -7,15 +7,12 @@ namespace GoogleMobileAds.Api
 {
 	public enum Gender
 	{
-		Unknown,
-		Male,
-		Female
+		Male
 	}
 
 	public enum AdPosition
 	{
-		Top,
-		Bottom
+		Top
 	}
 
 	public class AdSize

@@ -18,7 +18,7 @@ namespace UnityEngine
 		/// <summary>Log lines not yet read by the host.</summary>
 		public static List<string> Log = new List<string>();
 		public static bool QuitRequested;
-		public static int FrameCount;
+		static int frameCount;
 
 		internal static float time;
 		internal static string pendingScene;
@@ -40,7 +40,7 @@ namespace UnityEngine
 			building = null;
 			pendingScene = null;
 			QuitRequested = false;
-			FrameCount = 0;
+			frameCount = 0;
 			time = 0;
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
@@ -89,7 +89,7 @@ namespace UnityEngine
 		/// <summary>Runs one frame of `step` seconds of real time.</summary>
 		public static void Frame(float step)
 		{
-			FrameCount++;
+			frameCount++;
 			if (pendingScene != null)
 				Load();
 			Time.deltaTime = step * Time.timeScale;
@@ -103,7 +103,7 @@ namespace UnityEngine
 				Call(c, "Update");
 
 			foreach (Coroutine co in coroutines.ToArray())
-				if (co.yieldedFrame < FrameCount && time >= co.resumeAt && coroutines.Contains(co))
+				if (co.yieldedFrame < frameCount && time >= co.resumeAt && coroutines.Contains(co))
 					Resume(co);
 
 			foreach (Component c in Live())
@@ -219,7 +219,7 @@ namespace UnityEngine
 			}
 			WaitForSeconds wait = co.routine.Current as WaitForSeconds;
 			co.resumeAt = time + (wait != null ? wait.seconds : 0);
-			co.yieldedFrame = FrameCount;
+			co.yieldedFrame = frameCount;
 		}
 
 		static void LogException(Exception e)

@@ -45,11 +45,6 @@ namespace UnityEngine
 			Engine.Add(clone);
 			return clone;
 		}
-
-		public override string ToString()
-		{
-			return name;
-		}
 	}
 
 	public class GameObject : Object
