@@ -60,7 +60,7 @@ public class Host
 	static AnimationClip Clip(int value)
 	{
 		string animationEvent = value == 2 ? "Attack_01" : value == 3 ? "Attack_02" : value == 4 ? "Power_Attack" : null;
-		return new AnimationClip { name = "AnimPara " + value, length = 1, eventName = animationEvent, eventTime = 0.5f };
+		return new AnimationClip { length = 1, eventName = animationEvent, eventTime = 0.5f };
 	}
 
 	/// <summary>Runs one typed command and returns what the screen shows after it.</summary>

@@ -9,7 +9,6 @@ namespace UnityEngine
 {
 	public class AnimationClip
 	{
-		public string name;
 		public float length = 1;
 		/// <summary>The method an animation event calls on the animator's object, or null.</summary>
 		public string eventName;

@@ -45,7 +45,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
 			Application.loadedLevelName = string.Empty;
-			Input.Release();
+			Input.Clear();
 			PlayerPrefs.Forget();
 		}
 
@@ -146,9 +146,6 @@ namespace UnityEngine
 		internal static void Add(GameObject go)
 		{
 			objects.Add(go);
-			if (go.components.Count > 1)
-				foreach (Component c in go.components.ToArray())
-					Created(c);
 		}
 
 		internal static void Created(Component c)

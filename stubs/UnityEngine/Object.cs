@@ -43,6 +43,8 @@ namespace UnityEngine
 						f.SetValue(map[c], value != null && map.ContainsKey(value) ? map[value] : value);
 					}
 			Engine.Add(clone);
+			foreach (Component c in clone.components.ToArray())
+				Engine.Created(c);
 			return clone;
 		}
 	}

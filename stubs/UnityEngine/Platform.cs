@@ -92,7 +92,7 @@ namespace UnityEngine
 			keysDown.Clear();
 		}
 
-		internal static void Release()
+		internal static void Clear()
 		{
 			held = false;
 			down = false;
