@@ -150,10 +150,10 @@ public class PlayerWin : MonoBehaviour
 				GUI.DrawTexture(new Rect(Screen.width/1.54f, Screen.height/1.95f, Screen.width/(8f), Screen.height/6), texWhiteGem, ScaleMode.StretchToFill);
 			}else if(LevelSelection.levelNumber > 10 && LevelSelection.levelNumber <= 15){
 				GUI.Label (new Rect(Screen.width/1.4f,Screen.height/1.95f,Screen.width/4,Screen.height/4), "x 1", styleBigValues);
-				GUI.DrawTexture(new Rect(Screen.width/1.54f, Screen.height/1.95f, Screen.width/(8f), Screen.height/6), texWhiteGem, ScaleMode.StretchToFill);
+				GUI.DrawTexture(new Rect(Screen.width/1.54f, Screen.height/1.95f, Screen.width/(8f), Screen.height/6), texBlueGem, ScaleMode.StretchToFill);
 			}else if(LevelSelection.levelNumber > 15 && LevelSelection.levelNumber <= 20){
 				GUI.Label (new Rect(Screen.width/1.4f,Screen.height/1.95f,Screen.width/4,Screen.height/4), "x 1", styleBigValues);
-				GUI.DrawTexture(new Rect(Screen.width/1.54f, Screen.height/1.95f, Screen.width/(8f), Screen.height/6), texWhiteGem, ScaleMode.StretchToFill);
+				GUI.DrawTexture(new Rect(Screen.width/1.54f, Screen.height/1.95f, Screen.width/(8f), Screen.height/6), texYellowGem, ScaleMode.StretchToFill);
 			}else{	
 				GUI.Label (new Rect(Screen.width/1.5f,Screen.height/1.95f,Screen.width/4,Screen.height/4), "None", styleBigValues);
 			}

@@ -50,17 +50,20 @@ public class BoutEndTests : GameRun
 		Assert.Equal(coins, PlayerData.playerCoins);
 	}
 
-	[Fact]
-	public void Level6PaysAWhiteGemAndAReplayNeverLowersTheOpenLevel()
+	[Theory]
+	[InlineData(6, 2500, "White", 1, 0)]
+	[InlineData(11, 5000, "Blue", 0, 1)]
+	public void EachLevelBandShowsAndPaysItsGemAndAReplayNeverLowersTheOpenLevel(int level, int coins, string gem, int white, int blue)
 	{
-		PlayerData.playerLevel = 9;
-		EnterFight(0, 6);
+		PlayerData.playerLevel = 12;
+		EnterFight(0, level);
 		WinBout(false);
+		Assert.Contains("texture UI Elements/Level/Victory/" + gem + " (1247", Do("wait 0.1"));
 		Do(Continue);
-		Assert.Equal(2500, PlayerData.playerCoins);
-		Assert.Equal(1, PlayerData.playerWhiteGem);
-		Assert.Equal(0, PlayerData.playerBlueGem);
-		Assert.Equal(9, PlayerData.playerLevel);
+		Assert.Equal(coins, PlayerData.playerCoins);
+		Assert.Equal(white, PlayerData.playerWhiteGem);
+		Assert.Equal(blue, PlayerData.playerBlueGem);
+		Assert.Equal(12, PlayerData.playerLevel);
 	}
 
 	[Fact]

@@ -107,6 +107,8 @@ public class FightTests : GameRun
 		Until(() => camera.camerPhase == 0, 5);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(rest.ToString(), camera.transform.position.ToString());
+		Do("wait 1");
+		Assert.Equal(200, opponent.curHealth);
 	}
 
 	[Fact]

@@ -1,8 +1,8 @@
 // Stand-in for the Unity engine's Animator, driven by the one integer parameter that the game's
-// scripts set. The host's controller table gives the clip for each value. A clip with an event plays
-// to its end before a new value takes effect, other clips change at once; at a clip's end the latest
-// value is taken, and the same state stays without playing again. The event is sent with SendMessage
-// at its time in the clip. Not Unity.
+// scripts set. The host's controller table gives the clip for each value. SetInteger only records the
+// value; the animator's step after the scripts takes the latest one, at once from a clip without an
+// event, at the end of a clip with one, and the same state stays without playing again. The event is
+// sent with SendMessage at its time in the clip. Not Unity.
 using System;
 
 namespace UnityEngine
@@ -45,8 +45,6 @@ namespace UnityEngine
 		public void SetInteger(string name, int value)
 		{
 			latest = value;
-			if (Current.eventName == null || clipTime >= Current.length)
-				Play(value);
 		}
 
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
@@ -56,6 +54,8 @@ namespace UnityEngine
 
 		internal void Advance(float deltaTime)
 		{
+			if (Current.eventName == null || clipTime >= Current.length)
+				Play(latest);
 			clipTime += deltaTime * speed;
 			if (Current.eventName != null && !eventFired && clipTime >= Current.eventTime)
 			{
@@ -63,10 +63,7 @@ namespace UnityEngine
 				gameObject.SendMessage(Current.eventName);
 			}
 			if (clipTime >= Current.length)
-			{
 				clipTime = Current.length;
-				Play(latest);
-			}
 		}
 
 		void Play(int value)
