@@ -75,14 +75,9 @@ public class Host
 			switch (word[0] + "/" + word.Length)
 			{
 				case "click/3":
-					Engine.Touch(Number(word[1]), Number(word[2]));
-					Frames(Step);
-					Engine.Release();
-					Frames(Step);
-					break;
 				case "hold/4":
 					Engine.Touch(Number(word[1]), Number(word[2]));
-					Frames(Number(word[3]));
+					Frames(word.Length == 4 ? Number(word[3]) : Step);
 					Engine.Release();
 					Frames(Step);
 					break;
