@@ -183,8 +183,9 @@ public class AviciAI : MonoBehaviour
             }
             else if (objAIHealth.isDead && objUserHealth.curHealth > 0)
             {
+                if (gameWin == false)
+                    StartCoroutine(AIDead());
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
 

@@ -197,8 +197,9 @@ public class BilluAI : MonoBehaviour {
                 gameWin = false;
             }
             else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0) {
+                if (gameWin == false)
+                    StartCoroutine(AIDead());
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             // Blocking can only last while the DelayBetweenAttacks window keeps canBlock true.

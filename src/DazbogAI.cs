@@ -200,8 +200,9 @@ public class DazbogAI : MonoBehaviour {
             }
             else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0)
             {
+                if (gameWin == false)
+                    StartCoroutine(AIDead());
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             // Blocking only lasts as long as canBlock stays true.

@@ -199,8 +199,9 @@ public class EricaAI : MonoBehaviour {
             }
             else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0)
             {
+                if (gameWin == false)
+                    StartCoroutine(AIDead());
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
             // Blocking cannot outlast the DelayBetweenAttacks window.

@@ -224,8 +224,9 @@ public class KhandaAI : MonoBehaviour {
 			}
 			else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0) // What a shame for the enemy to die so soon!
 			{
+				if (gameWin == false)
+					StartCoroutine(AIDead());
 				gameWin = true;
-				StartCoroutine(AIDead());
 				objAIAnimControl.Die();
 			}
 			// Outside the block window the boss is never left blocking.

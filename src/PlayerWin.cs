@@ -85,15 +85,12 @@ public class PlayerWin : MonoBehaviour
 		    || SabhyaAI.drawWinScreen == true || TaniAI.drawWinScreen == true || UrushiAI.drawWinScreen == true
 		    || EricaAI.drawWinScreen == true || KatyaAI.drawWinScreen == true){
 			if(drawRewardScreen == false){
-				// Starts a new waitTime coroutine on every GUI event until the reward screen
-				// shows; they all just set the same flag to true.
-				StartCoroutine(waitTime());
-
-
 				GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height), texWinScreen, ScaleMode.StretchToFill);
 				// Coin total for the bout: 500 base, +250 at full health, +250 if a power attack
-				// was used, e.g. full health with a power attack gives 1000; computed once.
+				// was used, e.g. full health with a power attack gives 1000; computed once, when
+				// the one waitTime that brings the reward screen starts.
 				if(addCounter == 0){
+					StartCoroutine(waitTime());
 					coinEarned = coinEarned + 500;
 					if(objUserHealth.curHealth >= objUserHealth.maxHealth){
 						coinEarned = coinEarned + 250;

@@ -193,11 +193,11 @@ public class TaniAI : MonoBehaviour
             }
             else if (objAIHealth.isDead && objUserHealth.curHealth > 0) 
             {
-                // This branch runs every frame while the opponent is dead, so a new AIDead
-                // coroutine starts each frame. Each one sets drawWinScreen one second after it
-                // starts.
+                // This branch runs every frame while the opponent is dead; AIDead starts only on
+                // the first of them, and sets drawWinScreen one second later.
+                if (gameWin == false)
+                    StartCoroutine(AIDead());
                 gameWin = true;
-                StartCoroutine(AIDead());
                 objAIAnimControl.Die();
             }
 

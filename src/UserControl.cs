@@ -312,8 +312,10 @@ public class UserControl : MonoBehaviour {
 
 	private void Update()
 	{
-		// Input and death handling run only after StartTimer.fightStart is set.
-		if(StartTimer.fightStart)
+		// Input and death handling run only after StartTimer.fightStart is set, and stop once the
+		// opponent is dead, as the buttons do, so that nothing takes the player out of the victory
+		// pose that the opponent's death sets.
+		if(StartTimer.fightStart && !objAIHealth.isDead)
 		{
 			// Get mouse position in GUI terms...
 			mouse = new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y);
@@ -372,7 +374,7 @@ public class UserControl : MonoBehaviour {
 						StartCoroutine(AttackFinish());						
 					}
 					// Power Attack
-					else if(powerAttackTextureRect.Contains(mouse) && Input.GetMouseButtonDown(0) && UserMana.mana >= 100)
+					else if(powerAttackTextureRect.Contains(mouse) && Input.GetMouseButtonDown(0) && UserMana.mana >= 100 && canAttack)
 					{
 						isPowerAttack = true;// enable sword colour
 						colorSwordTrail = Color.white;
@@ -393,18 +395,14 @@ public class UserControl : MonoBehaviour {
 				}
 			}
 			
-			else
+			else if(!isDead)
 			{
 				// Any health of 0 or below counts as death. isDead is never cleared here, so the
-				// player stays dead for the rest of the scene.
+				// player stays dead for the rest of the scene, and the defeat sequence below
+				// starts only on the first such frame.
 				animControl.Die_InitAnim();
 				isDead = true;
-			}
-			
-			if(isDead)
-			{
-				// Runs on every frame once isDead is set, so a new PlayerDeadScreen coroutine
-				// starts each frame.
+				
 				StartCoroutine(PlayerDeadScreen());
 				animControl.Die_SitAnim();
 			}

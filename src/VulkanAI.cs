@@ -203,8 +203,9 @@ public class VulkanAI : MonoBehaviour
 			}
 			else if (objAIHealth.isDead == true && objUserHealth.curHealth > 0) 
 			{
+				if (gameWin == false)
+					StartCoroutine (AIDead ());
 				gameWin = true;
-				StartCoroutine (AIDead ());
 				objAIAnimControl.Die ();
 			}
 

@@ -15,7 +15,11 @@ public class BoutEndTests : GameRun
 		opponent.curHealth = powerAttack ? 50 : 10;
 		UserMana.mana = powerAttack ? 100 : 0;
 		Do(powerAttack ? PowerAttack : Attack1);
+		Until(() => opponent.isDead, 3);
+		Do("wait 0.5");
+		Assert.Equal(1, Running("AIDead"));
 		Until(() => PlayerWin.drawRewardScreen, 10);
+		Assert.Equal(0, Running("waitTime"));
 	}
 
 	[Fact]
@@ -48,6 +52,7 @@ public class BoutEndTests : GameRun
 		WinBout(powerAttack);
 		Do(Continue);
 		Assert.Equal(coins, PlayerData.playerCoins);
+		Assert.Equal(powerAttack ? 1 : 0, UserControl.counterPowerAttack);
 	}
 
 	[Theory]
@@ -92,6 +97,7 @@ public class BoutEndTests : GameRun
 		EnterFight(0, 1);
 		Get<UserHealth>().curHealth = 0;
 		Until(() => UserControl.drawDeadScreen, 3);
+		Assert.Equal(1, Running("PlayerDeadScreen"));
 		Do("wait 14.5");
 		Assert.False(PlayerDead.drawDefeatScreen);
 		Do("wait 1");

@@ -101,6 +101,8 @@ public class FightTests : GameRun
 		Assert.Equal(0.3f, Time.timeScale);
 		Assert.Equal(1, camera.camerPhase);
 		Assert.NotEqual(rest.ToString(), camera.transform.position.ToString());
+		Do(PowerAttack);
+		Assert.Equal(1, Running("AttackFinish"));
 		Until(() => opponent.curHealth < 250, 3);
 		Assert.Equal(200, opponent.curHealth);
 		Assert.Equal(0, UserMana.mana);

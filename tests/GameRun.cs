@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -70,6 +71,16 @@ public abstract class GameRun : IDisposable
 	protected static string Scene
 	{
 		get { return Application.loadedLevelName; }
+	}
+
+	/// <summary>How many coroutines of that name the engine stand-in is running.</summary>
+	protected static int Running(string coroutine)
+	{
+		int count = 0;
+		foreach (Coroutine co in (IList)typeof(Engine).GetField("coroutines", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+			if (typeof(Coroutine).GetField("routine", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(co).GetType().Name.Contains("<" + coroutine + ">"))
+				count++;
+		return count;
 	}
 
 	/// <summary>The first component of that type in the loaded scene.</summary>
