@@ -217,13 +217,12 @@ public class MainMenu : MonoBehaviour {
 			
 			//buttons
 			if (GUI.Button(new Rect(Screen.width/1.7f+Screen.width/5.55f,Screen.height/2.7f,Screen.width/5.3f,Screen.height/8.5f),string.Empty,playbutton) && boolQuit == false) {
-				// Order in each handler: show the loaded ad, start the scene change, request a
-				// fresh interstitial, then destroy it. Because DestroyAd acts on the field that
-				// RequestInterstitial just replaced, it is the new request that gets destroyed.
+				// Order in each handler: show the loaded ad, start the scene change, destroy the
+				// shown interstitial, then request a fresh one for the next show.
 				ShowInterstitial();
 				Application.LoadLevel("LoadingCharSelection");
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 			
 			}
 			if (GUI.Button(new Rect(Screen.width/1.76f+Screen.width/4.983f,Screen.height/2,Screen.width/5.35f,Screen.height/8.5f),string.Empty,creditsbutton) && boolQuit == false) {
@@ -231,8 +230,8 @@ public class MainMenu : MonoBehaviour {
 				showcredits = true;
 				showmainmenu = false;
 				main = false;
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 				
 			}
 			
@@ -240,8 +239,8 @@ public class MainMenu : MonoBehaviour {
 			if (GUI.Button(new Rect(Screen.width/1.695f+Screen.width/5.55f,Screen.height/1.58f,Screen.width/5.35f,Screen.height/8.5f),string.Empty,helpbutton) && boolQuit == false) {
 				ShowInterstitial();
 				Application.LoadLevel("Help");
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 				
 			}
 			if (GUI.Button(new Rect(Screen.width/1.695f+Screen.width/5.55f,Screen.height/1.3f,Screen.width/5.35f,Screen.height/8.5f),string.Empty,storebutton) && boolQuit == false) {
@@ -250,8 +249,8 @@ public class MainMenu : MonoBehaviour {
 				// character selection.
 				Store.fromCharSelection = false;
 				Application.LoadLevel("LoadingStore");
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 				
 			}
 					
@@ -272,11 +271,10 @@ public class MainMenu : MonoBehaviour {
 				ShowInterstitial();
 				showmainmenu = true;
 				showcredits = false;
-				// main stays false after the back button, since only the Escape path starts the
-				// coroutine that sets it true again.
-				main = false;
-				RequestInterstitial();
+				// Escape on the main menu opens the quit popup again.
+				main = true;
 				DestroyAd();
+				RequestInterstitial();
 				
 			}
 			// Uses GetKey rather than GetKeyDown, so this block runs on every GUI event while
@@ -288,8 +286,8 @@ public class MainMenu : MonoBehaviour {
 				showhelp = false;
 				showcredits = false;
 				StartCoroutine(menu());
-				RequestInterstitial();
 				DestroyAd();
+				RequestInterstitial();
 				
 			}
 		}

@@ -11,8 +11,13 @@ public class MenuTests : GameRun
 		Do("click 1600 600");
 		Assert.True(menu.showcredits);
 		Assert.False(menu.showmainmenu);
+		// The shown interstitial is destroyed and a fresh one requested, not the other way round.
+		Assert.Contains("LoadAd", Engine.Log.FindLast(line => line.StartsWith("GoogleMobileAds")));
 		Do("click 1680 930");
 		Assert.True(menu.showmainmenu);
+		Do("key Escape");
+		Assert.True(menu.boolQuit);
+		Do("click 1150 580");
 
 		string shown = Do(Play);
 		Assert.Equal("LoadingCharSelection", Scene);
