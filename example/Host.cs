@@ -228,7 +228,7 @@ public class Host
 			camera.AddComponent<CameraShake>();
 			CameraMovement movement = camera.AddComponent<CameraMovement>();
 			movement.initialPos = Place("Camera Initial", "Untagged", 0, 2, -8).transform;
-			movement.finalPos = Place("Camera Power Attack", "Untagged", 0, 1, 2).transform;
+			movement.finalPos = Place("Camera Power Attack", "Untagged", 0, 1.5f, -4).transform;
 			movement.camInitialPos = movement.initialPos;
 			Place("FightCenter", "FightCenter", 0, 1, 0);
 			new GameObject("CharacterLoader").AddComponent<CharacterLoader>();

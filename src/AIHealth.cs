@@ -15,7 +15,7 @@ public class AIHealth : MonoBehaviour
     public float curHealth = 0;
     public float widthHealth = 0;
     public bool isDead;
-    private float divisionFactor = 0;
+    private float divisionFactor = 3.63f;
 
     void Awake()
     {

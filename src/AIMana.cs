@@ -10,7 +10,7 @@ public class AIMana : MonoBehaviour
     private Texture texManaGreen = new Texture();
     private Texture texManaBack = new Texture();
     public float widthMana;
-    private float divisionFactor = 0;
+    private float divisionFactor = 7.6f;
 
     void Awake()
     {

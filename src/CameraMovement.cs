@@ -19,13 +19,13 @@ public class CameraMovement : MonoBehaviour
 	{
 		if(camerPhase == 1)
 		{
-			// Lerp runs from the fixed initialPos with a fixed 0.2, so the camera sits 20% of the
-			// way to the target. In phase 0 it stays put.
-			transform.position = Vector3.Lerp (initialPos.position, finalPos.position, speed);
+			// Each frame the camera covers 20% of what is left of the way to the target, so it
+			// glides there. In phase 0 it stays put.
+			transform.position = Vector3.Lerp (transform.position, finalPos.position, speed);
 		}
 		else if(camerPhase == 2)
 		{
-			transform.position = Vector3.Lerp (initialPos.position, camInitialPos.position, speed);
+			transform.position = Vector3.Lerp (transform.position, camInitialPos.position, speed);
 		}
 		
 		transform.LookAt (FightCenter.transform);

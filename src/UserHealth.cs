@@ -9,7 +9,7 @@ public class UserHealth : MonoBehaviour {
 	public float maxHealth;
 	public float curHealth;
 	public float widthHealth;
-	private float divisionFactor;
+	private float divisionFactor = 3.63f;
 	private Texture healthBarTexture = new Texture();
 	private Texture texPlayerIcon = new Texture();
 	private Texture texBlood = new Texture();

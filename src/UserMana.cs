@@ -8,7 +8,7 @@ public class UserMana : MonoBehaviour {
 	/// </summary>
 	public static float mana = 0;
 	public float widthMana;
-	private float divisionFactor;
+	private float divisionFactor = 7.6f;
 	
 	private Texture texManaGreen = new Texture();
 	private Texture texManaBack = new Texture();
