@@ -152,11 +152,7 @@ public class PlayerData : MonoBehaviour {
 	public static float costVulkan = 35000;
 	public static float healthVulkanAI = 800;
 	public static float defenseVulkanAI = 35;
-	/// <summary>
-	/// This field's name differs from the attack&lt;Name&gt;AI pattern used by the others, so code
-	/// that refers to it must use this exact spelling.
-	/// </summary>
-	public static float attackKVulkanAI = 75;
+	public static float attackVulkanAI = 75;
 
 	public static float healthBillu = 700;
 	public static float defenseBillu = 30;
