@@ -139,7 +139,7 @@ public class AviciAI : MonoBehaviour
                 {
                     objAIAnimControl.Double_HitAnim();
                 }
-                else if (objUser.isAttactacking == true && canAttack == false )
+                else if (objUser.isAttacking == true && canAttack == false )
                 {
                     if (!isStunned)
                     {

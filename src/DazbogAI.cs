@@ -156,7 +156,7 @@ public class DazbogAI : MonoBehaviour {
                 {
                     objAIAnimControl.Double_HitAnim();
                 }
-                else if (objUser.isAttactacking == true && canAttack == false)
+                else if (objUser.isAttacking == true && canAttack == false)
                 {
                     if (isStunned == false)
                     {

@@ -155,7 +155,7 @@ public class FlinnAI : MonoBehaviour {
                 {
                     objAIAnimControl.Double_HitAnim();
                 }
-                else if (objUser.isAttactacking == true && canAttack == false)
+                else if (objUser.isAttacking == true && canAttack == false)
                 {
                     if (isStunned == false)
                     {

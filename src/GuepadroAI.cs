@@ -176,7 +176,7 @@ public class GuepadroAI : MonoBehaviour {
 				else 
 				{
 					// Check if player is attacking but cannot attack! It means this enemy can kill the player
-					if (objUser.isAttactacking == true && canAttack == false) 
+					if (objUser.isAttacking == true && canAttack == false) 
 					{
 						if (isStunned == false) 
 						{

@@ -151,7 +151,7 @@ public class UrushiAI : MonoBehaviour
                 {
                     objAIAnimControl.Double_HitAnim();
                 }
-                else if (objUser.isAttactacking && !canAttack)
+                else if (objUser.isAttacking && !canAttack)
                 {
                     // The opponent blocks only the player's attack type 0, and only inside the
                     // block window. Other attack types get the idle pose.

@@ -52,11 +52,11 @@ public class UserControl : MonoBehaviour {
 
 	public static Color colorSwordTrail;	//Colour of sword trail
 	/// <summary>
-	/// canAttack and isAttactacking are cleared on attack start and restored only at the end of
+	/// canAttack and isAttacking are cleared on attack start and restored only at the end of
 	/// AttackFinish.
 	/// </summary>
 	public bool canAttack = true;
-	public bool isAttactacking;
+	public bool isAttacking;
 	public bool isBlocking;
 	public bool isHit;
 	public bool isBlockHit;
@@ -294,7 +294,7 @@ public class UserControl : MonoBehaviour {
 			animPARun = false;
 		}
 
-		isAttactacking = false; // 03/11/15
+		isAttacking = false; // 03/11/15
 		canAttack = true;
 	}
 
@@ -356,7 +356,7 @@ public class UserControl : MonoBehaviour {
 						AttackType = 0;
 						animControl.Attack_01Anim();
 						
-						isAttactacking = true;
+						isAttacking = true;
 						canAttack = false;
 						
 						StartCoroutine(AttackFinish());						
@@ -368,7 +368,7 @@ public class UserControl : MonoBehaviour {
 						AttackType = 0;
 						animControl.Attack_02Anim();
 						
-						isAttactacking = true;
+						isAttacking = true;
 						canAttack = false;
 						
 						StartCoroutine(AttackFinish());						
@@ -382,7 +382,7 @@ public class UserControl : MonoBehaviour {
 						// Marking the player as blocking during the Power Attack keeps the attack
 						// buttons shut until the block checks above clear it.
 						isBlocking = true;
-						isAttactacking = true;
+						isAttacking = true;
 						canAttack = false;
 						
 						StartCoroutine(AttackFinish());
