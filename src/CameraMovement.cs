@@ -7,7 +7,7 @@ public class CameraMovement : MonoBehaviour
 	public Transform initialPos;
 	public Transform finalPos;
 	public Transform camInitialPos;
-	public int camerPhase;
+	public int cameraPhase;
 	float speed = 0.2f;
 	
 	void Awake () 
@@ -17,13 +17,13 @@ public class CameraMovement : MonoBehaviour
 	
 	void Update ()
 	{
-		if(camerPhase == 1)
+		if(cameraPhase == 1)
 		{
 			// Each frame the camera covers 20% of what is left of the way to the target, so it
 			// glides there. In phase 0 it stays put.
 			transform.position = Vector3.Lerp (transform.position, finalPos.position, speed);
 		}
-		else if(camerPhase == 2)
+		else if(cameraPhase == 2)
 		{
 			transform.position = Vector3.Lerp (transform.position, camInitialPos.position, speed);
 		}
@@ -34,12 +34,12 @@ public class CameraMovement : MonoBehaviour
 	
 	public void PowerAttackMove()
 	{
-		camerPhase = 1;
+		cameraPhase = 1;
 	}
 	
 	public void PowerAttackMoveOut()
 	{
-		camerPhase = 2;
+		cameraPhase = 2;
 	}
 	
 }

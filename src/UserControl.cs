@@ -287,7 +287,7 @@ public class UserControl : MonoBehaviour {
 			// stretch.
 			Time.timeScale = 1f;
 			yield return new WaitForSeconds(1f);
-			objCameraMovement.camerPhase = 0;
+			objCameraMovement.cameraPhase = 0;
 			// isPowerAttack, animPARun and canAttack stay set for the whole scene plus 1 second,
 			// so further attack presses are ignored until then.
 			isPowerAttack = false; // disables sword colour

@@ -99,14 +99,14 @@ public class FightTests : GameRun
 		UserMana.mana = 100;
 		Do(PowerAttack);
 		Assert.Equal(0.3f, Time.timeScale);
-		Assert.Equal(1, camera.camerPhase);
+		Assert.Equal(1, camera.cameraPhase);
 		Assert.NotEqual(rest.ToString(), camera.transform.position.ToString());
 		Do(PowerAttack);
 		Assert.Equal(1, Running("AttackFinish"));
 		Until(() => opponent.curHealth < 250, 3);
 		Assert.Equal(200, opponent.curHealth);
 		Assert.Equal(0, UserMana.mana);
-		Until(() => camera.camerPhase == 0, 5);
+		Until(() => camera.cameraPhase == 0, 5);
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(rest.ToString(), camera.transform.position.ToString());
 		Do("wait 1");
