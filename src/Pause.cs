@@ -3,7 +3,7 @@ using UnityEngine;
 public class Pause : MonoBehaviour {
 
 	public static bool gamePaused = false;
-	Texture textPauseScreen = new Texture();
+	Texture texPauseScreen = new Texture();
 	Texture texResume = new Texture();
 	Texture texMainMenu = new Texture();
 	Texture texPause = new Texture();
@@ -14,7 +14,7 @@ public class Pause : MonoBehaviour {
 		// Shows an interstitial when the level starts. OnEnable caches one before showing it.
 		ChartboostSDK.Chartboost.showInterstitial(ChartboostSDK.CBLocation.Default);
 
-		textPauseScreen = Resources.Load ("UI Elements/Level/PauseScreen") as Texture;
+		texPauseScreen = Resources.Load ("UI Elements/Level/PauseScreen") as Texture;
 		texResume = Resources.Load ("UI Elements/Level/Resume") as Texture;
 		texMainMenu = Resources.Load ("UI Elements/Level/MainMenu") as Texture;
 		texPause = Resources.Load ("UI Elements/Level/Pause") as Texture;
@@ -64,7 +64,7 @@ public class Pause : MonoBehaviour {
 			if(gamePaused == true)
 			{	
 				//Draw Background
-				GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), textPauseScreen, ScaleMode.StretchToFill);
+				GUI.DrawTexture (new Rect (0, 0, Screen.width, Screen.height), texPauseScreen, ScaleMode.StretchToFill);
 
 				//Resume
 				if(GUI.Button(new Rect(Screen.width / 1.42f,Screen.height / 3.83f,Screen.width / 5.5f,Screen.height / 9.4f), string.Empty, GUIStyle.none))
