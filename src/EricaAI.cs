@@ -222,21 +222,21 @@ public class EricaAI : MonoBehaviour {
     {
         // The int overload returns 0 to 3. 0 and 1 give Attack_01 (50%), 2 gives Attack_02 (25%),
         // and 3 gives the power branch (25%).
-        float listPosition = Random.Range(0, 4);
+        float rand = Random.Range(0, 4);
 
-        if (0 <= listPosition && listPosition <= 1)
+        if (0 <= rand && rand <= 1)
         {
             colorSwordTrail = Color.white;
             attackType = 1;
             objAIAnimControl.Attack_01Anim();
         }
-        else if (1 < listPosition && listPosition <= 2)
+        else if (1 < rand && rand <= 2)
         {
             colorSwordTrail = Color.white;
             attackType = 2;
             objAIAnimControl.Attack_02Anim();
         }
-        else if (2 < listPosition && listPosition <= 3)
+        else if (2 < rand && rand <= 3)
         {
             if (AIMana.mana >= 100)
             {

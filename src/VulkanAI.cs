@@ -229,21 +229,21 @@ public class VulkanAI : MonoBehaviour
 	{
 		// The int overload returns 0 to 3. Rolls of 0 and 1 give attack 1 (half of all rolls), 2
 		// gives attack 2 and 3 gives the power attack.
-		float val = Random.Range(0,4);
+		float rand = Random.Range(0,4);
 
-		if(val <= 1)
+		if(rand <= 1)
 		{
 			colorSwordTrail = Color.white;
 			attackType = 1;
 			objAIAnimControl.Attack_01Anim();
 		}
-		else if(val > 1 && val <= 2)
+		else if(rand > 1 && rand <= 2)
 		{
 			colorSwordTrail = Color.white;
 			attackType = 2;
 			objAIAnimControl.Attack_02Anim();
 		}
-		else if(val > 2 && val <= 3)
+		else if(rand > 2 && rand <= 3)
 		{
 			if(AIMana.mana >= 100)
 			{
