@@ -155,11 +155,11 @@ public class PlayerWin : MonoBehaviour
 				GUI.Label (new Rect(Screen.width/1.5f,Screen.height/1.95f,Screen.width/4,Screen.height/4), "None", styleBigValues);
 			}
 			
-			// The share button logs in first if needed; ps retries after four seconds so the post
-			// can follow a login that finishes meanwhile.
+			// The share button logs in first if needed; RetryShare tries again after four seconds,
+			// so the post can follow a login that finishes meanwhile.
 			if(GUI.Button (new Rect(Screen.width/12.5f, Screen.height/1.181f, Screen.width/(3.9f), Screen.height/(7.5f)), string.Empty, GUIStyle.none) && buttonClickCount == 0){
 				if(!FB.IsLoggedIn){
-					StartCoroutine(ps());
+					StartCoroutine(RetryShare());
 					menuobj.GetComponent<Share>().FBLogin();
 				}else{
 					menuobj.GetComponent<Share>().Brag();
@@ -259,7 +259,7 @@ public class PlayerWin : MonoBehaviour
 	/// Runs four seconds after the first share press, giving the login started alongside it time to
 	/// complete.
 	/// </summary>
-	IEnumerator ps()
+	IEnumerator RetryShare()
 	{
 		yield return new WaitForSeconds(4);
 		if(!FB.IsLoggedIn){
