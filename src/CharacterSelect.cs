@@ -68,7 +68,7 @@ public class CharacterSelect : MonoBehaviour {
 		
 		// Invisible right-arrow hit area. The empty string and GUIStyle.none leave only the click
 		// region, because the arrow art is part of the background texture.
-		if( GUI.Button( new Rect( (Screen.width/1.5f), (float)Screen.height/1.19f, (Screen.width/6f), (Screen.height/7f) ), string.Empty, GUIStyle.none ) ){
+		if( GUI.Button( new Rect( (Screen.width/1.5f), Screen.height/1.19f, (Screen.width/6f), (Screen.height/7f) ), string.Empty, GUIStyle.none ) ){
 			
 			count++;					//if the Right arrow is clicked the count variable gets incremented
 			// Wraps forward past the last fighter. For example, with length 13 and count 12, a
@@ -266,7 +266,7 @@ public class CharacterSelect : MonoBehaviour {
 			
 		}
 		//Character Selection Buy/Upgrades (Store) button
-		if( GUI.Button( new Rect( (Screen.width/30f), (float)Screen.height/2.43f, (Screen.width/5f), (Screen.height/9f) ), string.Empty, GUIStyle.none ) ){
+		if( GUI.Button( new Rect( (Screen.width/30f), Screen.height/2.43f, (Screen.width/5f), (Screen.height/9f) ), string.Empty, GUIStyle.none ) ){
 			
 			Chartboost.showInterstitial(CBLocation.Default);		//Chartboost library call (Display the Interstital Ad)
 			// Set before LoadLevel so the Store scene reads true from its first frame. It must be
@@ -284,86 +284,86 @@ public class CharacterSelect : MonoBehaviour {
 		// 1049. Values above the scale make the bar longer than the frame.
 		if(count == 0){			//if the Left or Right arrow is clicked to display the Jager character then display the Jager state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			// Bar height (float)(Screen.height/35) divides integers before the cast, so it
-			// truncates. For example, 720/35 gives 20, not 20.57.
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthJager/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
+			// Bar height Screen.height/35 divides integers, so it truncates. For example,
+			// 720/35 gives 20, not 20.57.
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthJager/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
 			// Each stat has its own x anchor: 1.22 for health, 1.163 for attack and 1.212 for
 			// defense. The bars' right ends therefore do not line up, presumably to match their
 			// frames in the background art. Change these together with the background texture.
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackJager/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseJager/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackJager/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseJager/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 1){	//if the Left or Right arrow is clicked to display the Reina character then display the Reina state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthReina/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackReina/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseReina/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthReina/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackReina/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseReina/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 2){	//if the Left or Right arrow is clicked to display the Dazbog character then display the Dazbog state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthDazbog/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackDazbog/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseDazbog/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthDazbog/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackDazbog/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseDazbog/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 3){	//if the Left or Right arrow is clicked to display the Avici character then display the Avici state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthAvici/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackAvici/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseAvici/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthAvici/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackAvici/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseAvici/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 4){	//if the Left or Right arrow is clicked to display the Guepadro character then display the Guepadro state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthGuepadro/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackGuepadro/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseGuepadro/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthGuepadro/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackGuepadro/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseGuepadro/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 5){	//if the Left or Right arrow is clicked to display the Khanda character then display the Khanda state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthKhanda/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackKhanda/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseKhanda/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthKhanda/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackKhanda/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseKhanda/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 6){	//if the Left or Right arrow is clicked to display the Vulkan character then display the Vulkan state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthVulkan/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackVulkan/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseVulkan/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthVulkan/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackVulkan/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseVulkan/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 7){	//if the Left or Right arrow is clicked to display the Billu character then display the Billu state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthBillu/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackBillu/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseBillu/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthBillu/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackBillu/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseBillu/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 8){	//if the Left or Right arrow is clicked to display the Flinn character then display the Flinn state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthFlinn/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackFlinn/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseFlinn/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthFlinn/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackFlinn/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseFlinn/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 9){	//if the Left or Right arrow is clicked to display the Sabhya character then display the Sabhya state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthSabhya/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackSabhya/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseSabhya/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthSabhya/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackSabhya/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseSabhya/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 10){	//if the Left or Right arrow is clicked to display the Tani character then display the Tani state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthTani/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackTani/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseTani/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthTani/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackTani/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseTani/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 11){	//if the Left or Right arrow is clicked to display the Urushi character then display the Urushi state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthUrushi/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackUrushi/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseUrushi/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthUrushi/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackUrushi/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseUrushi/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 		else if(count == 12){	//if the Left or Right arrow is clicked to display the Erica character then display the Erica state (health/attack/defense) gui texture bars in their respective position and with given scale
 			
-			GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthErica/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackErica/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseErica/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (PlayerData.healthErica/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (PlayerData.attackErica/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (PlayerData.defenseErica/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		}
 
 		// Exactly one fighter model is active at a time. Every case writes all 13 slots, which

@@ -179,7 +179,7 @@ public class MainMenu : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Written every frame so the screen never dims while the menu is open.
-		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		if(main == true) {
 			if(Input.GetKey(KeyCode.Escape)) {

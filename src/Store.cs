@@ -29,7 +29,7 @@ public class Store : MonoBehaviour {
 		GUI.Label (new Rect(Screen.width/1.3f,Screen.height/13.5f,Screen.width/4,Screen.height/4), "x " + PlayerData.playerYellowGem, styleValues);
 		
 		// Invisible arrow hit areas where CharacterSelect has them, wrapping at both ends.
-		if( GUI.Button( new Rect( (Screen.width/1.5f), (float)Screen.height/1.19f, (Screen.width/6f), (Screen.height/7f) ), string.Empty, GUIStyle.none ) ){
+		if( GUI.Button( new Rect( (Screen.width/1.5f), Screen.height/1.19f, (Screen.width/6f), (Screen.height/7f) ), string.Empty, GUIStyle.none ) ){
 			count++;
 			if(count > texCharName.Length-1)
 				count = 0;
@@ -97,9 +97,9 @@ public class Store : MonoBehaviour {
 	/// </summary>
 	void Item(ref int playerCharacter, float cost, ref float health, ref float attack, ref float defense, ref float levelHealth, ref float levelAttack, ref float levelDefense){
 		
-		GUI.DrawTexture(new Rect((float)Screen.width/1.22f, (float)Screen.height/8.75f, -((Screen.width/7.25f) * (health/1000f)), (float)(Screen.height/35)), texHealth, ScaleMode.StretchToFill);
-		GUI.DrawTexture(new Rect((float)Screen.width/1.163f, (float)Screen.height/2.394f, -((Screen.width/7.25f) * (attack/100f)), (float)(Screen.height/35)), texAttack, ScaleMode.StretchToFill);
-		GUI.DrawTexture(new Rect((float)Screen.width/1.212f, (float)Screen.height/1.385f, -((Screen.width/7.25f) * (defense/100f)), (float)(Screen.height/35)), texArmor, ScaleMode.StretchToFill);
+		GUI.DrawTexture(new Rect(Screen.width/1.22f, Screen.height/8.75f, -((Screen.width/7.25f) * (health/1000f)), Screen.height/35), texHealth, ScaleMode.StretchToFill);
+		GUI.DrawTexture(new Rect(Screen.width/1.163f, Screen.height/2.394f, -((Screen.width/7.25f) * (attack/100f)), Screen.height/35), texAttack, ScaleMode.StretchToFill);
+		GUI.DrawTexture(new Rect(Screen.width/1.212f, Screen.height/1.385f, -((Screen.width/7.25f) * (defense/100f)), Screen.height/35), texArmor, ScaleMode.StretchToFill);
 		
 		if(playerCharacter == 0){
 			
@@ -116,19 +116,19 @@ public class Store : MonoBehaviour {
 			
 			// Upgrade areas just right of each bar's frame: health a white gem, attack a blue gem,
 			// defense a yellow gem, each raising the stat by a tenth of its bar's scale.
-			if( GUI.Button( new Rect( (Screen.width/1.2f), (float)Screen.height/10f, (Screen.width/12f), (Screen.height/14f) ), "+ Health", GUIStyle.none ) && PlayerData.playerWhiteGem > 0){
+			if( GUI.Button( new Rect( (Screen.width/1.2f), Screen.height/10f, (Screen.width/12f), (Screen.height/14f) ), "+ Health", GUIStyle.none ) && PlayerData.playerWhiteGem > 0){
 				PlayerData.playerWhiteGem -= 1;
 				health += 100;
 				levelHealth += 1;
 				PlayerData.saveData = true;
 			}
-			if( GUI.Button( new Rect( (Screen.width/1.15f), (float)Screen.height/2.5f, (Screen.width/12f), (Screen.height/14f) ), "+ Attack", GUIStyle.none ) && PlayerData.playerBlueGem > 0){
+			if( GUI.Button( new Rect( (Screen.width/1.15f), Screen.height/2.5f, (Screen.width/12f), (Screen.height/14f) ), "+ Attack", GUIStyle.none ) && PlayerData.playerBlueGem > 0){
 				PlayerData.playerBlueGem -= 1;
 				attack += 10;
 				levelAttack += 1;
 				PlayerData.saveData = true;
 			}
-			if( GUI.Button( new Rect( (Screen.width/1.2f), (float)Screen.height/1.42f, (Screen.width/12f), (Screen.height/14f) ), "+ Defense", GUIStyle.none ) && PlayerData.playerYellowGem > 0){
+			if( GUI.Button( new Rect( (Screen.width/1.2f), Screen.height/1.42f, (Screen.width/12f), (Screen.height/14f) ), "+ Defense", GUIStyle.none ) && PlayerData.playerYellowGem > 0){
 				PlayerData.playerYellowGem -= 1;
 				defense += 10;
 				levelDefense += 1;
