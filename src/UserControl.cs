@@ -243,9 +243,6 @@ public class UserControl : MonoBehaviour {
 
 		// Reset draw player dead screen boolean
 		drawDeadScreen = false;
-
-		// Reset player dead screen boolean
-		drawDeadScreen = false;
 	}
 	
 	// Block animation
@@ -431,7 +428,7 @@ public class UserControl : MonoBehaviour {
 		// Waits 2 s before setting the static flag that draws the defeat screen, then after
 		// another 15 s switches to the lying-dead pose. Both waits use scaled time.
 		yield return new WaitForSeconds(2.0f);
-		drawDeadScreen = true; // PlayerDeadScreen.cs
+		drawDeadScreen = true; // PlayerDead.cs
 		yield return new WaitForSeconds(15.0f);
 		animControl.Die_DeadAnim();
 	}
